@@ -1,3 +1,5 @@
+using ListBoxToolTips;
+
 namespace usbspigui
 {
     partial class Form1

@@ -51,7 +51,7 @@ namespace usbspigui
             this.evalParts.Items.Add(new partsListItem("NCV7729", "NCV7729 - 8A H-Bridge Driver", "NCV7729", typeof(NCV7729)));
             this.evalParts.Items.Add(new partsListItem("NCV7608", "NCV7608 - Octal LS&HS Driver", "NCV7608", typeof(NCV7608)));
             this.evalParts.Items.Add(new partsListItem("NCV7718", "NCV7718 - Hex Half-Bridge Driver", "NCV7718", typeof(NCV7718)));
-            this.evalParts.Items.Add(new partsListItem("NCV240", "NCV7240 - Octal Low Side Relay Driver", "NCV7240", typeof(NCV7240)));
+            this.evalParts.Items.Add(new partsListItem("NCV7240", "NCV7240 - Octal Low Side Relay Driver", "NCV7240", typeof(NCV7240)));
         }
 
         protected override void OnShown(EventArgs e)
