@@ -82,7 +82,7 @@ namespace usbspigui
             connType.SetBounds(6, 38, 308, 21);
             addLabel(boxAdd, "Device description:", 71);
             txtDescription.Name = "txtDescription";
-            txtDescription.SetBounds(110, 68, 204, 20);
+            txtDescription.SetBounds(116, 68, 198, 20);
             addLabel(boxAdd, "Outputs (bridges: left, middle, right, in this order):", 100);
             FlowLayoutPanel pnlOutputs = new FlowLayoutPanel();
             pnlOutputs.SetBounds(6, 118, 308, 50);
@@ -105,7 +105,7 @@ namespace usbspigui
 
             addButton("btnRemove", "&Remove", 104, new EventHandler(removeAttachedDevices));
             addButton("btnAdd", "&Add", 401, new EventHandler(addAttachedDevice));
-            addButton("btnDone", "Done", 554, callback);
+            addButton("btnDone", "Done", 526, callback);
             Controls.Add(lstAttachments);
             Controls.Add(boxAdd);
             Hide();

@@ -6,7 +6,7 @@ namespace usbspigui
     /// </summary>
     public class NCV7608 : SPIDriverPart
     {
-        public NCV7608() : base("NCV7608 - Octal LS&HS Driver", false, 0)
+        public NCV7608() : base("NCV7608 - Octal LS&&HS Driver", false, 0)
         {
             addStatusLabel("TW (thermal warning)", 15);
             for (int k = 1; k <= 8; k++)
