@@ -58,6 +58,7 @@ namespace usbspigui
 		}
 		public void deinitPart()
 		{
+			tmrInputPoll.Stop();
 		}
 		
 		private void setSPIModeFromRadioButtons(object sender, EventArgs e)
