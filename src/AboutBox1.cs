@@ -13,18 +13,18 @@ namespace usbspigui
     {
         public AboutBox1()
         {
-            Assembly assembly = Assembly.GetExecutingAssembly();
-            Text = string.Format("About {0}", AssemblyProduct);
+            string product = attribute<AssemblyProductAttribute>().Product;
+            Text = string.Format("About {0}", product);
 
             FlowLayoutPanel pnlInfo = new FlowLayoutPanel();
             pnlInfo.FlowDirection = FlowDirection.TopDown;
             pnlInfo.Location = new Point(12, 12);
             pnlInfo.Size = new Size(360, 120);
             foreach (string line in new string[] {
-                AssemblyProduct,
-                string.Format("Version {0}", assembly.GetName().Version),
-                ((AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyCopyrightAttribute))).Copyright,
-                ((AssemblyDescriptionAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyDescriptionAttribute))).Description })
+                product,
+                string.Format("Version {0}", Assembly.GetExecutingAssembly().GetName().Version),
+                attribute<AssemblyCopyrightAttribute>().Copyright,
+                attribute<AssemblyDescriptionAttribute>().Description })
             {
                 Label lbl = new Label();
                 lbl.AutoSize = true;
@@ -50,12 +50,9 @@ namespace usbspigui
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        private static string AssemblyProduct
+        private static T attribute<T>() where T : Attribute
         {
-            get
-            {
-                return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyProductAttribute))).Product;
-            }
+            return (T)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(T));
         }
 
         private void btnOK_Click(object sender, EventArgs e)

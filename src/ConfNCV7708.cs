@@ -173,7 +173,7 @@ namespace usbspigui
             if (needed == 0 ? chosen.Count == 0 : chosen.Count != needed)
             {
                 MessageBox.Show(needed == 0 ? "Please select at least one output on which the device is attached."
-                                            : string.Format("Please select the {0} output(s) on which the device is attached.", needed),
+                                            : string.Format("Please select {0} output(s) on which the device is attached.", needed),
                                 "Missing Entry", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

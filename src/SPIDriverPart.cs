@@ -14,8 +14,8 @@ namespace usbspigui
     {
         protected SPICommunicator spicomm;
         protected ushort word;
-        protected GroupBox evalGUI = new GroupBox();
-        protected FlowLayoutPanel pnlControls = new FlowLayoutPanel();
+        private GroupBox evalGUI = new GroupBox();
+        private FlowLayoutPanel pnlControls = new FlowLayoutPanel();
         private FlowLayoutPanel pnlStatus = new FlowLayoutPanel();
         private Timer tmrStatusPoll = new Timer();
         private bool lsbfirst;
@@ -40,7 +40,7 @@ namespace usbspigui
             pnlControls.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             pnlStatus.Name = "pnlStatus";
             pnlStatus.Location = new Point(470, 19);
-            pnlStatus.Size = new Size(170, 407);
+            pnlStatus.Size = new Size(160, 407);
             pnlStatus.FlowDirection = FlowDirection.TopDown;
             pnlStatus.AutoScroll = true;
             pnlStatus.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
@@ -100,7 +100,7 @@ namespace usbspigui
             }
         }
 
-        protected virtual void tmrStatusPoll_Tick(object sender, EventArgs e)
+        private void tmrStatusPoll_Tick(object sender, EventArgs e)
         {
             send(word, false);
         }
