@@ -292,6 +292,12 @@ namespace usbspigui {
                             break;
                         }
                     }
+
+                    if(newDevice.iomap.Count == 0) {
+                        MessageBox.Show("Please select the port on which the device (single driver) is attached.", "Missing Entry",
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return; // go back
+                    }
                     break;
                 case ConnectionTypes.parallel:
                     int op=0;

@@ -141,6 +141,7 @@ namespace usbspigui
             {
                 part.deinitPart();
                 evalGUI.Hide();
+                evalGUI.Dispose();
             }
 
             ConstructorInfo partsConstructor = ((partsListItem)evalParts.SelectedItem).partClass.GetConstructor(Type.EmptyTypes);

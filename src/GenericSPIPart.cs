@@ -104,7 +104,9 @@ namespace usbspigui
 		
 		void spinboxWordLength_ValueChanged(object sender, EventArgs e)
 		{
-			spibytes = new byte[(int)spinboxWordLength.Value / 8];
+			spibytes = new byte[((int)spinboxWordLength.Value + 7) / 8];
+			for (int i = pnlBitOriented.Controls.Count - 1; i >= 0; i--)
+				pnlBitOriented.Controls[i].Dispose();
 			pnlBitOriented.Controls.Clear();
 			fillBitOrientedPanel();
 		}

@@ -20,7 +20,7 @@ namespace usbspigui
         /// anything is stored or sent.
         /// </summary>
         public const int MAX_CLOCK = 4000000; // 4 MHz
-		public const int MIN_CLOCK = 1000;
+		public const int MIN_CLOCK = 31373; // 8 MHz / 255: the clock divider is sent in one byte
 
 		/// <summary>
 		/// Command bytes go in byte 0 of every packet, and byte 1 holds the number of payload bytes
@@ -305,8 +305,6 @@ namespace usbspigui
         /// out of range.</exception>
         public void configure(int mode, int clock, bool lsbfirst)
 		{
-			lsbenable = lsbfirst;
-			
 			if (clock > MAX_CLOCK) { // Max 4 MHz
 				throw new ArgumentOutOfRangeException("setspiclock", 
                                                       clock, 
@@ -326,6 +324,7 @@ namespace usbspigui
 			configuredmode = mode;
 			configuredclock = clock;
 			configuredlsbfirst = lsbfirst;
+			lsbenable = lsbfirst;
 			
 			// Transmit new SPI configuration to USBSPI.
 			byte[] buf = new byte[5];

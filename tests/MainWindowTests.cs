@@ -139,6 +139,11 @@ namespace usbspigui.Tests
             Pump(300);
             Control inputs = Find<FlowLayoutPanel>(panel, "pnlInputStatus");
             Assert.Equal(new[] { false, true, true }, All<Label>(inputs).Select(l => l.Enabled));
+
+            Find<NumericUpDown>(panel, "spinboxWordLength").Value = 12;
+            Click(panel, "B11");
+            Click(panel, "btnSend");
+            Assert.Equal("0008", Transfers().Last());
             Stop(form);
         }
 

@@ -83,10 +83,11 @@ namespace usbspigui.Tests
         }
 
         [Fact]
-        public void Dialog_RefusesADeviceWithoutDescriptionAndRemoveFreesTheOutputs()
+        public void Dialog_RefusesADeviceWithoutDescriptionOrOutputAndRemoveFreesTheOutputs()
         {
             Form1 form = Start();
             ConfNCV7703 conf = Configure(Choose(form, 2));
+            Assert.Equal("Missing Entry", CloseMessageBox(() => Add(conf, "Lamp", 0)));
             Assert.Equal("Missing Entry", CloseMessageBox(() => Add(conf, "", 0, "Out1")));
             Assert.Empty(conf.configuration);
 

@@ -98,9 +98,11 @@ namespace usbspigui.Tests
         public void Configure_RefusesAClockOutOfRangeAndKeepsTheSettings()
         {
             SPICommunicator spi = Open();
+            spi.configure(1, SPICommunicator.MIN_CLOCK, true);
+            Assert.Equal("TX 08 03 FF 01 01", LastSent());
             spi.configure(1, 125000, true);
             Assert.Throws<ArgumentOutOfRangeException>(() => spi.configure(2, 4000001, false));
-            Assert.Throws<ArgumentOutOfRangeException>(() => spi.configure(2, 999, false));
+            Assert.Throws<ArgumentOutOfRangeException>(() => spi.configure(2, 31372, false));
             Assert.Equal(1, spi.mode);
             Assert.Equal(125000, spi.clock);
             Assert.Equal("TX 08 03 40 01 01", LastSent());
