@@ -149,9 +149,7 @@ namespace usbspigui
 
             part.initPart(spicomm);
 
-            int evalPartClockSpeed;
-            evalPartClockSpeed = spicomm.clock / 1000;
-            SpiClockFreqComboBox.Text = evalPartClockSpeed.ToString();
+            SpiClockFreqComboBox.Text = (spicomm.clock / 1000).ToString();
 
 
             part.setupGUI(new Size(Size.Width - 239, Size.Height - 104));
