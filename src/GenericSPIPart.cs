@@ -119,14 +119,14 @@ namespace usbspigui
 		void spiBitsChanged(object sender, EventArgs e)
 		{
 			CheckBox cb = (CheckBox)sender;
-			spibytes[(int)(cb.Tag) / 8] &= (byte)~(byte)(1 << ((int)(cb.Tag)) % 8);
-			spibytes[(int)(cb.Tag) / 8] |= (byte)((cb.Checked?1:0) << (((int)cb.Tag) % 8));
+			spibytes[(int)cb.Tag / 8] &= (byte)~(1 << (int)cb.Tag % 8);
+			spibytes[(int)cb.Tag / 8] |= (byte)((cb.Checked?1:0) << ((int)cb.Tag % 8));
 		}
 		
 		void outputSettingsChanged(object sender, EventArgs e)
 		{
 			CheckBox cb = (CheckBox)sender;
-			gpouts &= (byte)~(byte)(1 << (int)(cb.Tag) % 8);
+			gpouts &= (byte)~(1 << (int)cb.Tag % 8);
 			gpouts |= (byte)((cb.Checked?1:0) << ((int)cb.Tag % 8));
 		}
 		
