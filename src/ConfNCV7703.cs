@@ -263,7 +263,7 @@ namespace usbspigui {
             NCV7703AttachedDevice newDevice = new NCV7703AttachedDevice();
 
             // Check for the mandatory description first
-            newDevice.description = txtDescription.Text.ToString();
+            newDevice.description = txtDescription.Text;
             if(newDevice.description.Length == 0) {
                 MessageBox.Show("Please enter a description.", "Missing Entry",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);

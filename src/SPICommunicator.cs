@@ -159,7 +159,7 @@ namespace usbspigui
 					rc = usbrx(rxbuf, 255);
 				}
 				// Only the first reply byte is shown; it stays 0 if both reads returned nothing.
-				description = string.Format("USBSPI interface with firmware revision {0}", rxbuf[0].ToString());
+				description = string.Format("USBSPI interface with firmware revision {0}", rxbuf[0]);
 	
 				// De-assert SPI chip select B
 				buf[0] = SPISS;
